@@ -6,10 +6,10 @@ using Xunit;
 
 namespace ripasso1
 {
-	// Runs the real Main on the answers a user would type, then 0 to quit, and returns the lines it
-	// printed with the prompts and the menu left out.
 	public class ProgramTests
 	{
+		// Runs the real Main on the answers a user would type, then 0 to quit, and returns the lines it
+		// printed with the prompts and the menu left out.
 		static string[] Run(params string[] answers)
 		{
 			var output = new StringWriter();
