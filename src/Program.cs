@@ -6,7 +6,7 @@ namespace ripasso1
 	{
 		static void Main(string[] args)
 		{
-			int choice, number, input, sum = 0, num_prec = 0, multipliers = 0;
+			int choice, number, input, sum = 0, num_prec = 0, multiples = 0;
 			bool all = true, hasPositivePars = false;
 
 			do
@@ -109,7 +109,7 @@ namespace ripasso1
 						break;
 					case 4:
 						sum = 0;
-						multipliers = 0;
+						multiples = 0;
 						do
 						{
 							Console.Write("Numeri da inserire: ");
@@ -129,13 +129,13 @@ namespace ripasso1
 							if (input % 3 == 0)
 							{
 								sum += input;
-								multipliers += 1;
+								multiples += 1;
 							}
 						}
-						if (multipliers > 0)
+						if (multiples > 0)
 						{
 							// Integer division truncates, so 3 and 6 give 9 / 2 = 4.
-							Console.WriteLine("La media è " + (sum / multipliers));
+							Console.WriteLine("La media è " + (sum / multiples));
 						}
 						else
 						{
