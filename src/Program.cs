@@ -7,7 +7,7 @@ namespace ripasso1
 		static void Main(string[] args)
 		{
 			int choice, number, input, sum = 0, num_prec = 0, multiples = 0;
-			bool all = true, hasPositivePars = false;
+			bool all = true, hasPositiveAfterNegative = false;
 
 			do
 			{
@@ -80,7 +80,7 @@ namespace ripasso1
 						break;
 					case 3:
 						// Q3
-						hasPositivePars = false;
+						hasPositiveAfterNegative = false;
 
 						do
 						{
@@ -91,14 +91,14 @@ namespace ripasso1
 							// pairs with the previous run's last value.
 							if (input > 0 && num_prec < 0)
 							{
-								hasPositivePars = true;
+								hasPositiveAfterNegative = true;
 							}
 
 							num_prec = input;
 
 						} while (input != 0);
 
-						if (hasPositivePars)
+						if (hasPositiveAfterNegative)
 						{
 							Console.WriteLine("OK");
 						}
