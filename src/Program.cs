@@ -25,7 +25,6 @@ namespace ripasso1
 					case 0:
 						break;
 					case 1:
-						// Q1
 						all = true;
 						do
 						{
@@ -60,7 +59,6 @@ namespace ripasso1
 						}
 						break;
 					case 2:
-						// Q2
 						sum = 0;
 						do
 						{
@@ -79,7 +77,6 @@ namespace ripasso1
 						Console.WriteLine("Somma: " + sum);
 						break;
 					case 3:
-						// Q3
 						hasPositiveAfterNegative = false;
 
 						do
